@@ -58,7 +58,8 @@ public static class Game
         var word = line.Split(' ');
         var arg = word.ElementAtOrDefault(1);
         var ball = GameObject.FindGameObjectsWithTag("ball").LastOrDefault();
-        if (word[0] == "hit" && ball != null && GameObject.Find(arg) != null) Scene.Touch(ball, GameObject.Find(arg));
+        var target = GameObject.Find(arg);
+        if (word[0] == "hit" && ball != null && target != null) Scene.Touch(ball, target);
         if (word[0] == "wait" && double.TryParse(arg, out var s))
             for (var i = (int)Math.Round(s / 0.02); i > 0; i--)
             {
