@@ -51,7 +51,7 @@ public class JobTests
     {
         Play("A", "hit beltRight");
         var body = Balls()[0].GetComponent<Rigidbody2D>();
-        Assert.Equal(0.04f, body.velocity.x, 5);
+        Assert.Equal(2, body.velocity.x, 5);
         Game.Run("hit beltLeft");
         Assert.Equal(0, body.velocity.x, 5);
     }
