@@ -3,11 +3,11 @@ using UnityEngine;
 public class scoreText : MonoBehaviour
 {
     public float MAX_TIME = 1.0f;
-    private float timmer; 
+    private float timer; 
     // Start is called before the first frame update
     void Start()
     {
-        timmer = MAX_TIME;
+        timer = MAX_TIME;
         
     }
 
@@ -15,8 +15,8 @@ public class scoreText : MonoBehaviour
     void Update()
     {
         // Counts down MAX_TIME seconds, then destroys the popup.
-        if(timmer > 0) {
-            timmer -= Time.deltaTime; 
+        if(timer > 0) {
+            timer -= Time.deltaTime; 
         }
         else Destroy(gameObject);
     }
