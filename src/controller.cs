@@ -28,8 +28,8 @@ public class controller : MonoBehaviour
         // A ball spawns only when stock remains, and stock is taken after spawning.
         if (manager.getCount() > 0)
         {
-            Vector3 thing = new Vector3(x,0,0);
-            Instantiate(ball, thing, ball.transform.rotation); 
+            Vector3 position = new Vector3(x,0,0);
+            Instantiate(ball, position, ball.transform.rotation); 
             manager.launchBall();
         }
 

@@ -17,8 +17,8 @@ public class recycle : MonoBehaviour
             manager.addBalls(score); 
             if(score > 0) {
                 // Popup appears one unit above the ball's last position.
-                Vector3 scale = new Vector3(other.transform.position.x, other.transform.position.y+1, 0);
-                GameObject point = Instantiate(text, scale, Quaternion.identity);
+                Vector3 position = new Vector3(other.transform.position.x, other.transform.position.y+1, 0);
+                GameObject point = Instantiate(text, position, Quaternion.identity);
            
                 // Expects the popup prefab to hold TextMeshPro on its first child.
                 TMP_Text pointText = point.transform.GetChild(0).GetComponent<TextMeshPro>();
