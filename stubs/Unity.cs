@@ -6,7 +6,7 @@ using System.Reflection;
 namespace UnityEngine;
 
 public enum KeyCode { None, A, D }
-public enum ForceMode2D { Force, Impulse }
+public enum ForceMode2D { Impulse }
 
 public record struct Vector2(float x, float y)
 {
@@ -155,15 +155,14 @@ public class MonoBehaviour : Component
     public static void Destroy(GameObject g) => Scene.live.Remove(g);
 }
 
-// Mass is 1; a Force acts for one 0.02 s physics step.
+// Mass is 1: an impulse adds to the velocity as it is.
 public class Rigidbody2D : Component
 {
     public Vector2 velocity;
 
     public void AddForce(Vector2 force, ForceMode2D mode)
     {
-        var k = mode == ForceMode2D.Impulse ? 1 : 0.02f;
-        velocity = new Vector2(velocity.x + force.x * k, velocity.y + force.y * k);
+        velocity = new Vector2(velocity.x + force.x, velocity.y + force.y);
     }
 }
 
